@@ -1,7 +1,7 @@
 using System.ServiceModel;
 namespace FabrikaLib
 {
-    [ServiceContract(Namespace="http://www.sampleauthor.example/FabrikaLib/UretimServisi",
+    [ServiceContract(Namespace="http://www.galvivik.example/FabrikaLib/UretimServisi",
     Name="UretimServisi",
     SessionMode=SessionMode.Required)]
     public interface IUretici
