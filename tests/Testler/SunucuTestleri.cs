@@ -79,5 +79,28 @@ namespace Testler
             Thread.Sleep(1000);
             Assert.Equal(1, gozcu.Bildirim);
         }
+
+        static UrunYoneticiSozlesmesiClient AboneOlan(Abone abone)
+        {
+            UrunYoneticiSozlesmesiClient vekil = new UrunYoneticiSozlesmesiClient(new InstanceContext(abone), "WsDualHttpBinding_IUrunYoneticiSozlesmesi");
+            vekil.AboneOl();
+            return vekil;
+        }
+
+        [Fact]
+        public void AboneKurallari()
+        {
+            Abone ikiKez = new Abone(), ayrilan = new Abone();
+            UrunYoneticiSozlesmesiClient ikiKezVekil = AboneOlan(ikiKez);
+            ikiKezVekil.AboneOl();
+            AboneOlan(ayrilan).AboneligiKaldir();
+            // Gone without unsubscribing: dropped, and the others are still called.
+            AboneOlan(new Abone()).Abort();
+            ikiKezVekil.StokMiktariniArttir(1, 2);
+            ikiKezVekil.StokMiktariniArttir(1, 2);
+            Thread.Sleep(1000);
+            Assert.Equal(2, ikiKez.Bildirim);
+            Assert.Equal(0, ayrilan.Bildirim);
+        }
     }
 }
