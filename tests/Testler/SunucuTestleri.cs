@@ -94,7 +94,8 @@ namespace Testler
             UrunYoneticiSozlesmesiClient ikiKezVekil = AboneOlan(ikiKez);
             ikiKezVekil.AboneOl();
             AboneOlan(ayrilan).AboneligiKaldir();
-            // Gone without unsubscribing: dropped, and the others are still called.
+            // Gone without unsubscribing: dropped, and the others are still called. A call on the
+            // gone client would fault the second increase, not always the first.
             AboneOlan(new Abone()).Abort();
             ikiKezVekil.StokMiktariniArttir(1, 2);
             ikiKezVekil.StokMiktariniArttir(1, 2);
