@@ -9,7 +9,8 @@ namespace UrunServisi
     public class UrunYonetici : IUrunYoneticiSozlesmesi
     {
         /// <summary>
-        /// Static, so one subscriber list is shared by every service instance and session.
+        /// Static, so one subscriber list is shared by every service instance and session; each use
+        /// of it locks it, as sessions run at the same time.
         /// </summary>
         static List<IGeriBildirimSozlesmesi> geriBildirimAboneleri = new List<IGeriBildirimSozlesmesi>();
 
@@ -21,8 +22,9 @@ namespace UrunServisi
 
             // Contains keeps a client that subscribes twice from receiving each notification
             // twice.
-            if (!geriBildirimAboneleri.Contains(geriBildirimKanali))
-                geriBildirimAboneleri.Add(geriBildirimKanali);
+            lock (geriBildirimAboneleri)
+                if (!geriBildirimAboneleri.Contains(geriBildirimKanali))
+                    geriBildirimAboneleri.Add(geriBildirimKanali);
         }
 
         public void AboneligiKaldir()
@@ -31,21 +33,35 @@ namespace UrunServisi
                 OperationContext.Current.
                 GetCallbackChannel<IGeriBildirimSozlesmesi>();
 
-            geriBildirimAboneleri.Remove(geriBildirimKanali);
+            lock (geriBildirimAboneleri)
+                geriBildirimAboneleri.Remove(geriBildirimKanali);
         }
 
         void AboneleriBilgilendir(int urunNumarasi)
         {
             // Iterates over a snapshot so that removing closed channels inside the loop does not
             // invalidate the enumeration of the shared list.
-            foreach (IGeriBildirimSozlesmesi altKanal in geriBildirimAboneleri.ToArray())
+            IGeriBildirimSozlesmesi[] aboneler;
+            lock (geriBildirimAboneleri)
+                aboneler = geriBildirimAboneleri.ToArray();
+            foreach (IGeriBildirimSozlesmesi altKanal in aboneler)
             {
                 // Only channels still in the Opened state are called; any other state drops the
-                // subscriber, so a closed client is removed on the next notification.
+                // subscriber, so a closed client is removed on the next notification. A call that
+                // fails (the client has gone, its channel still Opened) aborts that channel, and the
+                // others are still called.
                 if (((ICommunicationObject)altKanal).State == CommunicationState.Opened)
-                    altKanal.OnStokMiktariDegisti(urunNumarasi);
+                    try
+                    {
+                        altKanal.OnStokMiktariDegisti(urunNumarasi);
+                    }
+                    catch (Exception)
+                    {
+                        ((ICommunicationObject)altKanal).Abort();
+                    }
                 else
-                    geriBildirimAboneleri.Remove(altKanal);
+                    lock (geriBildirimAboneleri)
+                        geriBildirimAboneleri.Remove(altKanal);
             }
         }
 
