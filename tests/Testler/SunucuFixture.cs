@@ -46,7 +46,7 @@ namespace Testler
 
     /// <summary>
     /// Starts the built Sunucu.exe under mono in a fresh folder that holds the Northwind database
-    /// made from 005_UrunServisi/Northwind.sql, and ends that process when the tests are done.
+    /// made from UrunServisi/Northwind.sql, and ends that process when the tests are done.
     /// </summary>
     public class SunucuFixture : IDisposable
     {
@@ -57,8 +57,8 @@ namespace Testler
         public SunucuFixture()
         {
             Directory.CreateDirectory(Klasor);
-            Sql(".read '" + Path.Combine(testCiktisi, "../../../../../005_UrunServisi/Northwind.sql") + "'");
-            Sunucu = Mono("002_Sunucu", "Sunucu.exe");
+            Sql(".read '" + Path.Combine(testCiktisi, "../../../../../UrunServisi/Northwind.sql") + "'");
+            Sunucu = Mono("Sunucu", "Sunucu.exe");
             if (!Sunucu.Bekle("Enter"))
                 throw new Exception("Sunucu açılmadı:\n" + Sunucu.Cikti);
         }

@@ -66,7 +66,7 @@ namespace Testler
 
             string stokSorgusu = "SELECT UnitsInStock FROM Products WHERE ProductID=1";
             int oncekiStok = int.Parse(sunucu.Sql(stokSorgusu));
-            Surec istemci = sunucu.Mono("004_Istemci", "Istemci.exe");
+            Surec istemci = sunucu.Mono("Istemci", "Istemci.exe");
             istemci.Islem.StandardInput.WriteLine();
             Assert.True(istemci.Bekle("Abonelik başlatıldı"), istemci.Cikti);
             istemci.Islem.StandardInput.WriteLine();
