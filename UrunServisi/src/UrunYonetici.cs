@@ -78,7 +78,7 @@ namespace UrunServisi
                 cmd.Parameters.AddWithValue("@GelenMiktar", gelenMiktar);
                 cmd.Parameters.AddWithValue("@PrdId", urunNo);
                 conn.Open();
-                int sonuc = Convert.ToInt32(cmd.ExecuteNonQuery());
+                int sonuc = cmd.ExecuteNonQuery();
                 // Subscribers are told only when at least one row changed; an unknown product
                 // number updates nothing and sends no callback.
                 if (sonuc > 0)
