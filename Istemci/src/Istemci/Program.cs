@@ -11,12 +11,12 @@ namespace Istemci
         Console.WriteLine("İşlemlere başlamak için tıklayın");
         Console.ReadLine();
         // The constructor already subscribes, so changes may print before the next prompt.
-        Uygulayici ugp = new Uygulayici();
+        Uygulayici uygulayici = new Uygulayici();
         Console.WriteLine("Abonelik başlatıldı.Devam etmek için bir tuşa basın");
         Console.ReadLine();
-        ugp.StokMiktariniArttiralim(10, 1);
+        uygulayici.StokMiktariniArttiralim(10, 1);
         // The subscription is cancelled only if the increase succeeded; an exception skips it.
-        ugp.Cikart();
+        uygulayici.Cikart();
       }
       catch (Exception ex)
       {
